@@ -1,0 +1,36 @@
+using CommandLine;
+using System;
+using System.Windows;
+using System.Windows.Threading;
+
+namespace RenriRix.Updater
+{
+    /// <summary>
+    /// Interaction logic for App.xaml
+    /// </summary>
+    public partial class App : Application
+    {
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+            Options = new Options();
+            // When parsing fails Updater stays null, and the view's background task then fails on
+            // it.
+            if (Parser.Default.ParseArguments(e.Args, Options))
+            {
+                Updater = new Updater(Options.UpdateFiles);
+            }
+        }
+
+        public Updater Updater { get; private set; }
+        public Options Options { get; private set; }
+
+        /// <summary>
+        /// Logs the exception only; Handled is left false, so the application still terminates.
+        /// </summary>
+        private void OnUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
+        {
+            Logger.Log(e.Exception);
+        }
+    }
+}
