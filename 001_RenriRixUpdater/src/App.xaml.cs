@@ -16,10 +16,11 @@ namespace RenriRix.Updater
             Options = new Options();
             // When parsing fails Updater stays null, and the view's background task then fails on
             // it.
-            if (Parser.Default.ParseArguments(e.Args, Options))
+            Parser.Default.ParseArguments<Options>(e.Args).WithParsed(options =>
             {
+                Options = options;
                 Updater = new Updater(Options.UpdateFiles);
-            }
+            });
         }
 
         public Updater Updater { get; private set; }

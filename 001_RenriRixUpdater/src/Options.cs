@@ -8,7 +8,7 @@ namespace RenriRix.Updater
     /// </summary>
     public class Options
     {
-        [ValueList(typeof(List<string>))]
+        [Value(0)]
         public IList<string> UpdateFiles { get; set; }
 
         [Option(Required = false)]

@@ -9,16 +9,18 @@ namespace GarleVan.Kafka
         
         public void StartKafkaConsumer()
         {
-            var kakfaConsumer = new KakfaConsumer(BootstrapServer);
+            var kakfaConsumer = new KakfaConsumer(System.Environment.GetEnvironmentVariable("KAFKA_BOOTSTRAP_SERVER") ?? BootstrapServer);
             // Subscribe before starting to receive, so no early message arrives without a handler.
             kakfaConsumer.MessageReceived += KakfaConsumer_MessageReceived;
             kakfaConsumer.StartReceivingMessages(TopicName);
         }
 
         /// <summary>
-        /// Each received message is accepted here and then discarded.
+        /// Each received message is written to the console.
         /// </summary>
         private void KakfaConsumer_MessageReceived(object sender, string message)
-        {}
+        {
+            System.Console.WriteLine(message);
+        }
     }
 }

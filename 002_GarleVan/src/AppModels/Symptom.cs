@@ -26,6 +26,10 @@ namespace GarleVan.AppModels
         public bool IsClosed { set; get; }
     }
 
+    public class SymptomStep
+    {
+    }
+
 
 
     public class Symptom
