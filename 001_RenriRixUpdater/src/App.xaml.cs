@@ -14,8 +14,7 @@ namespace RenriRix.Updater
         {
             base.OnStartup(e);
             Options = new Options();
-            // When parsing fails Updater stays null, and the view's background task then fails on
-            // it.
+            // When parsing fails Updater stays null, and the view then shuts the application down.
             Parser.Default.ParseArguments<Options>(e.Args).WithParsed(options =>
             {
                 Options = options;

@@ -8,8 +8,7 @@ namespace RenriRix.Updater
     {
         static Logger()
         {
-            // Logs go to a fixed file under the machine-wide application data folder;
-            // AppendAllText does not create missing folders.
+            // Logs go to a fixed file under the machine-wide application data folder.
             LogFilename = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "RenriRix", "Logs", "update.log");
         }
 
@@ -23,10 +22,13 @@ namespace RenriRix.Updater
             builder.Append(message);
             builder.AppendLine();
 
-            // Every call opens and appends to the file, so a failure to write throws straight back
-            // to the caller.
+            // Every call creates the folder if it is missing, then opens and appends to the file,
+            // so a failure to write throws straight back to the caller.
             if (!string.IsNullOrEmpty(LogFilename))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(LogFilename));
                 File.AppendAllText(LogFilename, builder.ToString());
+            }
         }
 
         private static string LogFilename;

@@ -63,7 +63,7 @@ namespace RenriRix.Updater
                     // msiexec /x with the cached local package path removes that product.
                     var cmd = @"/x {0}";
 
-                    Process proc = new Process();
+                    using Process proc = new Process();
                     var startInfo = new ProcessStartInfo();
                     proc.StartInfo = startInfo;
                     proc.StartInfo.Verb = "runas";

@@ -26,6 +26,14 @@ namespace RenriRix.Updater
             Logger.Log("Starting updater");
             var app = Application.Current as App;
 
+            // No Updater means the command line did not parse: there is nothing to install.
+            if (app.Updater == null)
+            {
+                Logger.Log("Invalid command line");
+                Application.Current.Dispatcher.Invoke(() => Application.Current.Shutdown());
+                return;
+            }
+
             // The install step waits for the uninstall task to finish and runs even if that task
             // faulted.
             app.Updater.UninstallApp().ContinueWith(result =>

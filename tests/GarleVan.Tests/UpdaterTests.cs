@@ -24,9 +24,10 @@ namespace GarleVan.Tests
         public async Task InstallUpdates_fails_and_logs_when_no_update_file_is_there()
         {
             var logFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "RenriRix", "Logs");
-            Directory.CreateDirectory(logFolder);
+            // As on a fresh machine, the log folder is not there yet.
+            if (Directory.Exists(logFolder))
+                Directory.Delete(logFolder, true);
             var logFile = Path.Combine(logFolder, "update.log");
-            File.Delete(logFile);
 
             Assert.False(await new Updater(new List<string>()).InstallUpdates());
             Assert.False(await new Updater(new List<string> { Path.Combine(logFolder, "missing.msi") }).InstallUpdates());
