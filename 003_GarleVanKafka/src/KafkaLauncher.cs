@@ -9,16 +9,16 @@ namespace GarleVan.Kafka
         
         public void StartKafkaConsumer()
         {
-            var kakfaConsumer = new KakfaConsumer(System.Environment.GetEnvironmentVariable("KAFKA_BOOTSTRAP_SERVER") ?? BootstrapServer);
+            var kafkaConsumer = new KafkaConsumer(System.Environment.GetEnvironmentVariable("KAFKA_BOOTSTRAP_SERVER") ?? BootstrapServer);
             // Subscribe before starting to receive, so no early message arrives without a handler.
-            kakfaConsumer.MessageReceived += KakfaConsumer_MessageReceived;
-            kakfaConsumer.StartReceivingMessages(TopicName);
+            kafkaConsumer.MessageReceived += KafkaConsumer_MessageReceived;
+            kafkaConsumer.StartReceivingMessages(TopicName);
         }
 
         /// <summary>
         /// Each received message is written to the console.
         /// </summary>
-        private void KakfaConsumer_MessageReceived(object sender, string message)
+        private void KafkaConsumer_MessageReceived(object sender, string message)
         {
             System.Console.WriteLine(message);
         }

@@ -4,11 +4,11 @@ using Confluent.Kafka;
 
 namespace RenriRix.Kafka
 {
-    public class KakfaConsumer
+    public class KafkaConsumer
     {
         private readonly ConsumerConfig _config;
 
-        public KakfaConsumer(string bootstrapServer)
+        public KafkaConsumer(string bootstrapServer)
         {
             _config = new ConsumerConfig
             {
