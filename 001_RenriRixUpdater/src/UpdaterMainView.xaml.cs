@@ -36,17 +36,17 @@ namespace RenriRix.Updater
 
             // The install step waits for the uninstall task to finish and runs even if that task
             // faulted.
-            app.Updater.UninstallApp().ContinueWith(result =>
+            app.Updater.UninstallApp().ContinueWith(uninstallTask =>
             {
-                app.Updater.InstallUpdates().ContinueWith(antc =>
+                app.Updater.InstallUpdates().ContinueWith(installTask =>
                 {
                     // IsFaulted is checked first because reading Result on a faulted task would
                     // rethrow.
-                    if (antc.IsFaulted || !antc.Result)
+                    if (installTask.IsFaulted || !installTask.Result)
                     {
                         Logger.Log("Update installation failed");
-                        if (antc.Exception != null)
-                            Logger.Log(antc.Exception);
+                        if (installTask.Exception != null)
+                            Logger.Log(installTask.Exception);
                     }
                     else
                     {
